@@ -13,8 +13,9 @@ namespace SCM.Contract.Log.Tests
         [Fact]
         public void CallsReachTheLogServiceAndComeBack()
         {
-            using WebApplication server = LogServer.Start("http://127.0.0.1:5091/");
-            Environment.SetEnvironmentVariable("QUANTUM_REMOTE_URL", "http://127.0.0.1:5091/");
+            string url = "http://127.0.0.1:5091/";
+            using WebApplication server = LogServer.Start(url);
+            Environment.SetEnvironmentVariable("QUANTUM_REMOTE_URL", url);
             ILogService log = LogProxy.GetInstance();
 
             log.SetRedies("a", "1");
