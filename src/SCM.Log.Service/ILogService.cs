@@ -37,7 +37,7 @@ namespace SCM.Log.Service
 
         #endregion
 
-        #region 业务TranferRequest
+        #region 业务TransferRequest
 
         [OperationContract]
         List<TransferLogQueryDTO> GetTransferLogRequestByPage(ref SearchParameters searchParameters);
@@ -117,7 +117,7 @@ namespace SCM.Log.Service
         bool IsMatchDomainUrlByTenantStyle(string domain);
 
         /// <summary>
-        /// 档交易ID查询异常日志
+        /// 按交易ID查询异常日志
         /// </summary>
         /// <param name="transactionId">调用链ID</param>
         /// <param name="startTime">开始时间</param>
